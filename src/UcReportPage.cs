@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Threading.Tasks;
 using Garretor.Dispenser.Entities.Pages;
 using System.Diagnostics;
+using Garretor.Extensions.Windows.Forms;
 namespace Garretor.Dispenser.UI.UserControls.Pages
 {
     public partial class UcReportPage : UserControlBase
