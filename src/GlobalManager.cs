@@ -1,11 +1,12 @@
+using System;
 using System.IO;
 using System.Xml.Serialization;
 
 namespace Garretor.Dispenser
 {
     /// <summary>
-    /// The dispenser's global state: the dispenser config, read once from DispConfig.xml beside
-    /// the assembly.
+    /// The dispenser's global state: the dispenser config, read once from DispConfig.xml in the
+    /// program folder.
     /// </summary>
     public class GlobalManager
     {
@@ -15,7 +16,7 @@ namespace Garretor.Dispenser
 
         private GlobalManager()
         {
-            string file = Path.Combine(Path.GetDirectoryName(typeof(GlobalManager).Assembly.Location), "DispConfig.xml");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DispConfig.xml");
             using (var stream = File.OpenRead(file))
             {
                 DispConfig = (DispConfig)new XmlSerializer(typeof(DispConfig)).Deserialize(stream);

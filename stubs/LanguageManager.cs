@@ -8,7 +8,7 @@ namespace Garretor.Internationalization.Language
 {
     /// <summary>
     /// Holds the current language code and reads texts from the language data files
-    /// (Languages/{code}.xml beside the assembly). A code with no file reads the zh_CN file.
+    /// (Languages/{code}.xml in the program folder). A code with no file reads the zh_CN file.
     /// </summary>
     public class LanguageManager
     {
@@ -40,7 +40,7 @@ namespace Garretor.Internationalization.Language
         /// </summary>
         public string Get(string[] keys)
         {
-            string folder = Path.Combine(Path.GetDirectoryName(typeof(LanguageManager).Assembly.Location), "Languages");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages");
             string file = Path.Combine(folder, _currentLanguage + ".xml");
             if (!File.Exists(file))
             {
