@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Garretor.Dispenser.Entities.Pages;
@@ -12,23 +14,23 @@ namespace Garretor.Dispenser.UI.Tests
 {
     /// <summary>
     /// A host form with one pager under it, as a host joins it: the reload callback counts its
-    /// calls, sets DataTotalCount to Total and calls SetButtonEnable().
+    /// calls, sets DataTotalCount to the total given and calls SetButtonEnable().
     /// </summary>
     internal sealed class PagerHost : IDisposable
     {
-        public readonly Form Form = new Form { Width = 820 };
+        private readonly Form _form = new Form { Width = 820 };
+        private readonly int _total;
+        private readonly Func<Task> _setButtonEnable;
         public readonly UserControlBase Pager;
         public readonly PageModel Model;
-        public int Total = 95;
         public int Reloads;
-
-        private readonly Func<Task> _setButtonEnable;
 
         /// <summary>
         /// Shows the form and runs the reload once, as a host fills its list when shown.
         /// </summary>
-        public PagerHost(bool report)
+        public PagerHost(bool report, int total = 95)
         {
+            _total = total;
             if (report)
             {
                 var reportPage = new UcReportPage(Reload);
@@ -44,16 +46,16 @@ namespace Garretor.Dispenser.UI.Tests
                 _setButtonEnable = page.SetButtonEnable;
             }
             Pager.Dock = DockStyle.Bottom;
-            Form.Controls.Add(Pager);
-            Form.Show();
+            _form.Controls.Add(Pager);
+            _form.Show();
             Application.DoEvents();
             Reload().Wait();
         }
 
-        public async Task Reload()
+        private async Task Reload()
         {
             Reloads++;
-            Model.DataTotalCount = Total;
+            Model.DataTotalCount = _total;
             await _setButtonEnable();
         }
 
@@ -67,9 +69,35 @@ namespace Garretor.Dispenser.UI.Tests
             Find<Button>(name).PerformClick();
         }
 
+        /// <summary>
+        /// Clicks the button and returns the text of the warning box it opens, closing the box;
+        /// null when none opens.
+        /// </summary>
+        public string ClickForWarning(string name)
+        {
+            string text = null;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                    if (box != null)
+                    {
+                        timer.Stop();
+                        // Mono's message box keeps its text in this field.
+                        text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                Click(name);
+            }
+            return text;
+        }
+
         public void Dispose()
         {
-            Form.Dispose();
+            _form.Dispose();
         }
     }
 }
