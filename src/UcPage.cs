@@ -157,7 +157,7 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
             {
                 lblPerPage.Text = GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcPage), "label4"]);
                 lblPageItem.Text = GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcPage), "label5"]);
-                lbDataTotalCount.Text = GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcPage), "lbDataTotalCount"]);
+                lbDataTotalCount.Text = string.Format(GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcPage), "lbDataTotalCount"]), PageModel.DataTotalCount);
             });
         }
         private void InitPageModel()

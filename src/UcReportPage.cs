@@ -109,7 +109,7 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
             {
                 lblPerPage.Text = GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcReportPage), "label4"]);
                 lblPageItem.Text = GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcReportPage), "label5"]);
-                lbDataTotalCount.Text = GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcReportPage), "lbDataTotalCount"]);
+                lbDataTotalCount.Text = string.Format(GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcReportPage), "lbDataTotalCount"]), ReportPageModel.DataTotalCount);
                 // Unlike UcPage, the skip button text is also refreshed here.
                 BtnSkip.Text = GlobalInternationalizationManager.Language.Get(["garretor.dispenser.core", nameof(UcReportPage), "BtnSkip"]);
             });
