@@ -242,14 +242,11 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
 
         private async void CbbPageSize_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int pageSize = 0;
             if (CbbPageSize.SelectedIndex > -1)
             {
                 // Only int items cause a reload.
-                if (CbbPageSize.SelectedItem is int size)
+                if (CbbPageSize.SelectedItem is int pageSize)
                 {
-                    pageSize = size;
-
                     // The index is reset before the size changes because the old index may be past
                     // the new last page. With 200 records, page 8 at 20 per page does not exist at
                     // 100 per page.

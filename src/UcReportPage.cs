@@ -222,13 +222,10 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
 
         private async void CbbPageSize_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int pageSize = 0;
             if (CbbPageSize.SelectedIndex > -1)
             {
-                if (CbbPageSize.SelectedItem is int size)
+                if (CbbPageSize.SelectedItem is int pageSize)
                 {
-                    pageSize = size;
-
                     // The index goes back to 1 first, since the old index may exceed the new page
                     // count after the size changes.
                     ReportPageModel.PageIndex = 1;
