@@ -127,10 +127,10 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
                 }
                 else
                 {
-                    string fn = this.ToDesignLanguage(e);
+                    string designLanguage = this.ToDesignLanguage(e);
                     ControlExtensions.Invoke(this, new Action(async () =>
                     {
-                        this.SetLanguage(fn);
+                        this.SetLanguage(designLanguage);
                         await SetButtonEnable();
                     }));
                 }
