@@ -128,11 +128,11 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
                 else
                 {
                     string designLanguage = this.ToDesignLanguage(e);
-                    ControlExtensions.Invoke(this, new Action(async () =>
+                    ControlExtensions.Invoke(this, async () =>
                     {
                         this.SetLanguage(designLanguage);
                         await SetButtonEnable();
-                    }));
+                    });
                 }
             }
             catch (Exception ex)
