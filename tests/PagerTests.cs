@@ -10,7 +10,7 @@ using Xunit;
 namespace Garretor.Dispenser.UI.Tests
 {
     /// <summary>
-    /// The jobs of both pagers on a shown host form, then the rules they rest on. Each test
+    /// What both pagers do on a shown host form, then the rules it rests on. Each test
     /// starts in zh_CN and the language is set back after it.
     /// </summary>
     public class PagerTests : IDisposable
